@@ -31,7 +31,54 @@ namespace Uploader_For_Tracker.Tests
             form.Close();
             Assert.Contains("Process Start", File.ReadAllText("Log.txt"));
         }
-    
+
+        [Fact]
+        public void ChooseLocation_ReloadsVersionsAndLogsChoices()
+        {
+            foreach (string folder in new[] { "Hub_Version", "Tracker_Version", "No_Hub_Tracker_Version" })
+            {
+                Directory.CreateDirectory(Path.Combine(exeFolder, folder, "3.0"));
+                Directory.CreateDirectory(Path.Combine(exeFolder, folder, "3.1"));
+            }
+            var form = new Form1();
+            form.Show();
+            Find<Button>(form, "button_ScanPort").PerformClick();
+            var ports = Find<ComboBox>(form, "comboBox_ScanPort");
+            ports.SelectedIndex = ports.Items.IndexOf("/dev/ttyUSB0");
+            Find<ComboBox>(form, "comboBox_BaudRate").SelectedIndex = 1;
+            var locations = Find<ComboBox>(form, "comboBox_Location");
+            var versions = Find<ComboBox>(form, "comboBox_Versions");
+            var logged = new List<string>();
+            foreach (string location in new[] { "Neck", "No_Hub_Tracker", "Hub" })
+            {
+                locations.SelectedIndex = locations.Items.IndexOf(location);
+                string folder = location == "Neck" ? "Tracker_Version" : location + "_Version";
+                var expected = Directory.GetDirectories(Path.Combine(exeFolder, folder)).Select(Path.GetFileName);
+                Assert.Equal(expected.OrderBy(v => v), versions.Items.Cast<string>().OrderBy(v => v));
+                Assert.Equal(0, versions.SelectedIndex);
+                logged.Add("Version: " + versions.Text);
+            }
+            form.Close();
+            string log = File.ReadAllText("Log.txt");
+            Assert.Contains("Port selected: /dev/ttyUSB0", log);
+            Assert.Contains("Baud selected: 115200", log);
+            Assert.All(logged, line => Assert.Contains(line, log));
+        }
+
+        [Fact]
+        public void Upload_WithoutPort_StartsNothing()
+        {
+            File.Delete("flash.bin");
+            var form = new Form1();
+            form.Show();
+            Find<Button>(form, "Button_Upload").PerformClick();
+            form.Close();
+            string log = File.ReadAllText("Log.txt");
+            Assert.Contains("ComPort not selected", log);
+            Assert.DoesNotContain("Arg: ", log);
+            Assert.False(File.Exists("flash.bin"));
+        }
+
         [Theory]
         [InlineData("Hub", "Hub_Version")]
         [InlineData("Left_Foot", "Tracker_Version")]
