@@ -32,21 +32,21 @@ namespace esptool
                 {
                     continue;
                 }
-                if (args[i].StartsWith("-") && Array.IndexOf(options, args[i]) < 0)
-                {
-                    return Fail("unknown argument " + args[i]);
-                }
                 if (i + 1 == args.Length)
                 {
                     return Fail("no value after " + args[i]);
                 }
-                if (args[i].StartsWith("-"))
+                if (!args[i].StartsWith("-"))
+                {
+                    images.Add(new KeyValuePair<long, string>(Convert.ToInt64(args[i], 16), args[++i]));
+                }
+                else if (Array.IndexOf(options, args[i]) >= 0)
                 {
                     values[args[i]] = args[++i];
                 }
                 else
                 {
-                    images.Add(new KeyValuePair<long, string>(Convert.ToInt64(args[i], 16), args[++i]));
+                    return Fail("unknown argument " + args[i]);
                 }
             }
             string port;
