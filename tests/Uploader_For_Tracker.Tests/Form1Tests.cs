@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -95,12 +96,12 @@ namespace Uploader_For_Tracker.Tests
                 { 0x10000, Path.Combine(exeFolder, folder, "2.0", location + ".ino.bin") },
                 { 0x8000, Path.Combine(exeFolder, folder, "2.0", location + ".ino.partitions.bin") },
             };
+            var written = images.ToDictionary(image => image.Key, image => Encoding.ASCII.GetBytes(location + " " + Path.GetFileName(image.Value)));
             foreach (var image in images)
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(image.Value));
-                File.WriteAllText(image.Value, location + " " + Path.GetFileName(image.Value));
+                File.WriteAllBytes(image.Value, written[image.Key]);
             }
-            var written = images.ToDictionary(image => image.Key, image => File.ReadAllBytes(image.Value));
             string esptool = Path.Combine(esp32, "tools", "esptool_py", "3.0.0", "esptool.exe");
             Directory.CreateDirectory(Path.GetDirectoryName(esptool));
             File.Copy(Path.Combine(exeFolder, "esptool.exe"), esptool, true);
