@@ -13,6 +13,12 @@ namespace Uploader_For_Tracker.Tests
     {
         static readonly string exeFolder = Path.GetDirectoryName(Application.ExecutablePath);
 
+        public Form1Tests()
+        {
+            // Form1 reads the Hub_Version folder beside the exe when it starts
+            Directory.CreateDirectory(Path.Combine(exeFolder, "Hub_Version"));
+        }
+
         static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
