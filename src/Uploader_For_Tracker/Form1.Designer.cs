@@ -103,7 +103,7 @@ namespace Uploader_For_Tracker
             this.Button_Upload.TabIndex = 13;
             this.Button_Upload.Text = "Upload";
             this.Button_Upload.UseVisualStyleBackColor = false;
-            this.Button_Upload.Click += new System.EventHandler(this.Button_Connect_Click);
+            this.Button_Upload.Click += new System.EventHandler(this.Button_Upload_Click);
             // 
             // comboBox_ScanPort
             // 

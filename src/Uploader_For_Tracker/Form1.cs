@@ -89,7 +89,7 @@ namespace Uploader_For_Tracker
                     comboBox_Versions.Items.Add(dirName);
                 }
             }
-            private void Button_Connect_Click(object sender, EventArgs e)
+            private void Button_Upload_Click(object sender, EventArgs e)
             {
                 documentLog("Upload Pressed");
                 if (comboBox_ScanPort.Text != "")
