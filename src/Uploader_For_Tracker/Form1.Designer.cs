@@ -34,7 +34,7 @@ namespace Uploader_For_Tracker
             this.comboBox_Versions = new System.Windows.Forms.ComboBox();
             this.Button_Upload = new System.Windows.Forms.Button();
             this.comboBox_ScanPort = new System.Windows.Forms.ComboBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.label_Location = new System.Windows.Forms.Label();
             this.comboBox_Location = new System.Windows.Forms.ComboBox();
             this.label_BaudRate = new System.Windows.Forms.Label();
             this.comboBox_BaudRate = new System.Windows.Forms.ComboBox();
@@ -50,7 +50,7 @@ namespace Uploader_For_Tracker
             this.panel_Connection.Controls.Add(this.comboBox_Versions);
             this.panel_Connection.Controls.Add(this.Button_Upload);
             this.panel_Connection.Controls.Add(this.comboBox_ScanPort);
-            this.panel_Connection.Controls.Add(this.label1);
+            this.panel_Connection.Controls.Add(this.label_Location);
             this.panel_Connection.Controls.Add(this.comboBox_Location);
             this.panel_Connection.Controls.Add(this.label_BaudRate);
             this.panel_Connection.Controls.Add(this.comboBox_BaudRate);
@@ -119,17 +119,17 @@ namespace Uploader_For_Tracker
             this.comboBox_ScanPort.TabIndex = 12;
             this.comboBox_ScanPort.SelectedIndexChanged += new System.EventHandler(this.comboBox_ScanPort_SelectedIndexChanged);
             // 
-            // label1
+            // label_Location
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.ForeColor = System.Drawing.Color.DarkOrange;
-            this.label1.Location = new System.Drawing.Point(16, 172);
-            this.label1.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(83, 20);
-            this.label1.TabIndex = 9;
-            this.label1.Text = "Location:";
+            this.label_Location.AutoSize = true;
+            this.label_Location.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label_Location.ForeColor = System.Drawing.Color.DarkOrange;
+            this.label_Location.Location = new System.Drawing.Point(16, 172);
+            this.label_Location.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label_Location.Name = "label_Location";
+            this.label_Location.Size = new System.Drawing.Size(83, 20);
+            this.label_Location.TabIndex = 9;
+            this.label_Location.Text = "Location:";
             // 
             // comboBox_Location
             // 
@@ -241,7 +241,7 @@ namespace Uploader_For_Tracker
         private System.Windows.Forms.Panel panel_Connection;
         private System.Windows.Forms.Button Button_Upload;
         private System.Windows.Forms.ComboBox comboBox_ScanPort;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label_Location;
         private System.Windows.Forms.ComboBox comboBox_Location;
         private System.Windows.Forms.Label label_BaudRate;
         private System.Windows.Forms.ComboBox comboBox_BaudRate;
