@@ -33,8 +33,7 @@ namespace Uploader_For_Tracker
             {
                 documentLog("Scan Port Button Pressed");
                 comboBox_ScanPort.Items.Clear();
-                string[] ArrayComPortsNames = new string[10];
-                ArrayComPortsNames = SerialPort.GetPortNames();
+                string[] ArrayComPortsNames = SerialPort.GetPortNames();
                 comboBox_ScanPort.Items.AddRange(ArrayComPortsNames);
                 if (comboBox_ScanPort.Items.Count < 1)
                 {
@@ -50,7 +49,7 @@ namespace Uploader_For_Tracker
                 documentLog(ArrayComPortsNames.ToString());
                 for (int i = 0; i < ArrayComPortsNames.Length; i++)
                 {
-                    documentLog(ArrayComPortsNames[i].ToString());
+                    documentLog(ArrayComPortsNames[i]);
                 }
             }
             private void get_Tracker_Versions()
