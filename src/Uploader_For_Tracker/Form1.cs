@@ -18,11 +18,9 @@ namespace Uploader_For_Tracker
             }
             private void documentLog(string s)
             {
-                string myst = s + "\n";
-                DateTime t1 = DateTime.Now;
-                logReport.Write(t1.ToString());
+                logReport.Write(DateTime.Now.ToString());
                 logReport.Write(" - ");
-                logReport.Write(myst);
+                logReport.Write(s + "\n");
             }
             private void default_Settings()
             {
@@ -179,20 +177,17 @@ namespace Uploader_For_Tracker
 
             private void comboBox_ScanPort_SelectedIndexChanged(object sender, EventArgs e)
             {
-                string s = "Port selected: " + comboBox_ScanPort.Text;
-                documentLog(s);
+                documentLog("Port selected: " + comboBox_ScanPort.Text);
             }
 
             private void comboBox_BaudRate_SelectedIndexChanged(object sender, EventArgs e)
             {
-                string s = "Baud selected: " + comboBox_BaudRate.Text;
-                documentLog(s);
+                documentLog("Baud selected: " + comboBox_BaudRate.Text);
             }
 
             private void comboBox_Versions_SelectedIndexChanged(object sender, EventArgs e)
             {
-                string s = "Version: " + comboBox_Versions.Text;
-                documentLog(s);
+                documentLog("Version: " + comboBox_Versions.Text);
             }
 
             private void comboBox_Location_SelectedIndexChanged(object sender, EventArgs e)
